@@ -270,7 +270,6 @@ public class LicenceManagerTests : IDisposable
     {
         string plotter = AddTool("dt-plotter", "Test", uninstaller: "#!/bin/sh\ntouch \"$(dirname \"$0\")/ran\"\n");
         AddTool("dt-layer", "Licence");
-        Directory.Delete(Path.Combine(Store, "tools", "dt-layer"));
         Open();
         Button uninstall = Control<Button>("cmd_deinstallieren");
 
