@@ -96,9 +96,14 @@ public class LicenceManagerTests : IDisposable
         Application.DoEvents();
     }
 
+    ListViewItem Item(string name)
+    {
+        return List.Items.Cast<ListViewItem>().Single(i => i.Text == name);
+    }
+
     void Select(string name)
     {
-        List.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+        Item(name).Selected = true;
     }
 
     string[] Listed()
@@ -155,13 +160,13 @@ public class LicenceManagerTests : IDisposable
         Open();
 
         Assert.Equal(new[] { "dt-layer", "dt-locked", "dt-plotter" }, Listed().OrderBy(n => n));
-        ListViewItem item = List.Items.Cast<ListViewItem>().Single(i => i.Text == "dt-plotter");
+        ListViewItem item = Item("dt-plotter");
         Assert.Equal(new[] { "TEST", plotter }, new[] { item.SubItems[1].Text, item.SubItems[2].Text });
         Assert.Equal(Color.Black, item.ForeColor);
-        item = List.Items.Cast<ListViewItem>().Single(i => i.Text == "dt-layer");
+        item = Item("dt-layer");
         Assert.Equal(new[] { "LICENCE", layer }, new[] { item.SubItems[1].Text, item.SubItems[2].Text });
         Assert.Equal(Color.Gray, item.ForeColor);
-        Assert.Equal(Color.Gray, List.Items.Cast<ListViewItem>().Single(i => i.Text == "dt-locked").ForeColor);
+        Assert.Equal(Color.Gray, Item("dt-locked").ForeColor);
         Assert.Equal("Gesamt: 3", Control<ToolStripStatusLabel>("sts_label_gesamt").Text);
         Assert.Equal("Lizenzen: 2", Control<ToolStripStatusLabel>("sts_label_Lizenzen").Text);
         Assert.Equal("Testversionen: 1", Control<ToolStripStatusLabel>("sts_label_test").Text);
