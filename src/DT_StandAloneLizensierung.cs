@@ -50,7 +50,6 @@ namespace DT_StandAloneLizensierung
             cmd_deinstallieren.Enabled = false;
             //Den DT-KEY in der Registry holen
             RegistryKey nk = _HKLM.OpenSubKey("SOFTWARE\\D-Tools");
-            int count = _HKLM.SubKeyCount;
             lst_Lizenzen.Items.Clear();
             //Jeden einzelnen TOOL-Key auslesen
             foreach (string sk in nk.GetSubKeyNames())
